@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameGrid : MonoBehaviour
+{
+	public float score;
+}
