@@ -39,13 +39,16 @@ public class GameTests : SceneTest
 				framesSeen[bolt] = framesSeen.GetValueOrDefault(bolt) + 1;
 				Assert.Equal(store, bolt.gameObject.name);
 				LineRenderer line = bolt.GetComponent<LineRenderer>();
+				if (line.positionCount > 0)
+				{
+					Assert.Equal(new Color(1f, 1f, 1f, line.startColor.a), line.startColor);
+				}
 				for (int i = 0; i < line.positionCount; i++)
 				{
 					Vector3 point = line.GetPosition(i);
 					float jitter = i % 9 == 0 ? 0f : 0.5f;
 					Assert.Equal(i * (x > y ? x : y) / 9f, x > y ? point.x : point.y, 4);
 					Assert.InRange(x > y ? point.y - i * y / 9f : point.x - i * x / 9f, -jitter, jitter);
-					Assert.Equal(new Color(1f, 1f, 1f, line.startColor.a), line.startColor);
 				}
 			}
 		}
