@@ -24,9 +24,9 @@ public class LightCreator : MonoBehaviour
 		while (number <= numberLighting)
 		{
 			number++;
-			Lighting l = Object.Instantiate(lightingStore, base.transform.position, Quaternion.identity) as Lighting;
-			l.beginPos = beginPos;
-			l.endPos = endPos;
+			Lighting lighting = Object.Instantiate(lightingStore, transform.position, Quaternion.identity);
+			lighting.beginPos = beginPos;
+			lighting.endPos = endPos;
 			yield return null;
 		}
 		// Resets the shared counter; running both coroutines at once would make them share and cut
@@ -40,9 +40,9 @@ public class LightCreator : MonoBehaviour
 		while (number <= numberLightingBlue)
 		{
 			number++;
-			Lighting l = Object.Instantiate(lightingBlueStore, base.transform.position, Quaternion.identity) as Lighting;
-			l.beginPos = beginPos;
-			l.endPos = endPos;
+			Lighting lighting = Object.Instantiate(lightingBlueStore, transform.position, Quaternion.identity);
+			lighting.beginPos = beginPos;
+			lighting.endPos = endPos;
 			yield return null;
 		}
 		number = 0;

@@ -16,27 +16,27 @@ public class Lighting : MonoBehaviour
 
 	private void Start()
 	{
-		lineRenderer = base.gameObject.GetComponent<LineRenderer>();
+		lineRenderer = gameObject.GetComponent<LineRenderer>();
 		lineRenderer.SetVertexCount(noSegments);
 		float x = endPos.x - beginPos.x;
 		float y = endPos.y - beginPos.y;
 		// Only inner points get jitter; both ends are pinned after the loop so the bolt always
 		// joins its two points.
-		for (int num = 1; num < noSegments - 1; num++)
+		for (int i = 1; i < noSegments - 1; i++)
 		{
 			// With 10 segments the step is a ninth of the span, e.g. x = 9 gives points 1, 2 ... 8
 			// apart.
-			float x2 = (float)num * (x / (float)(noSegments - 1));
-			float y2 = (float)num * (y / (float)(noSegments - 1));
+			float offsetX = i * (x / (noSegments - 1));
+			float offsetY = i * (y / (noSegments - 1));
 			// Jitter goes across the main direction: vertical for mostly horizontal bolts,
 			// horizontal otherwise.
 			if (Mathf.Abs(x) > Mathf.Abs(y))
 			{
-				lineRenderer.SetPosition(num, new Vector3(beginPos.x + x2, beginPos.y + y2 + UnityEngine.Random.Range(0f - range, range)));
+				lineRenderer.SetPosition(i, new Vector3(beginPos.x + offsetX, beginPos.y + offsetY + Random.Range(-range, range)));
 			}
 			else
 			{
-				lineRenderer.SetPosition(num, new Vector3(beginPos.x + x2 + UnityEngine.Random.Range(0f - range, range), beginPos.y + y2));
+				lineRenderer.SetPosition(i, new Vector3(beginPos.x + offsetX + Random.Range(-range, range), beginPos.y + offsetY));
 			}
 		}
 		lineRenderer.SetPosition(0, beginPos);
@@ -51,7 +51,7 @@ public class Lighting : MonoBehaviour
 		lineRenderer.SetColors(color, color);
 		if (color.a < 0f)
 		{
-			Object.Destroy(base.gameObject);
+			Object.Destroy(gameObject);
 		}
 	}
 }
