@@ -6,17 +6,17 @@ public class ResetCandy : MonoBehaviour
 
 	private void Start()
 	{
-		beginPos = base.gameObject.transform.position;
+		beginPos = gameObject.transform.position;
 	}
 
 	private void Update()
 	{
 		// Below y = -10 the candy is treated as lost; velocity is zeroed first so it does not keep
 		// falling after the move.
-		if (base.gameObject.transform.position.y < -10f)
+		if (gameObject.transform.position.y < -10f)
 		{
-			base.GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
-			base.gameObject.transform.position = beginPos;
+			GetComponent<Rigidbody2D>().velocity = new Vector2(0f, 0f);
+			gameObject.transform.position = beginPos;
 		}
 	}
 }
