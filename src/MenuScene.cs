@@ -54,29 +54,15 @@ public class MenuScene : MonoBehaviour
 	{
 		AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
 		AndroidJavaObject intentObject = new AndroidJavaObject("android.content.Intent");
-		intentObject.Call<AndroidJavaObject>("setAction", new object[1]
-		{
-			intentClass.GetStatic<string>("ACTION_SEND")
-		});
-		intentObject.Call<AndroidJavaObject>("setType", new object[1]
-		{
-			"text/plain"
-		});
-		intentObject.Call<AndroidJavaObject>("putExtra", new object[2]
-		{
-			intentClass.GetStatic<string>("EXTRA_SUBJECT"),
-			"SUBJECT"
-		});
-		intentObject.Call<AndroidJavaObject>("putExtra", new object[2]
-		{
-			intentClass.GetStatic<string>("EXTRA_TEXT"),
-			text
-		});
-		AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
+		intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
+		intentObject.Call<AndroidJavaObject>("setType", "text/plain");
+		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "SUBJECT");
+		intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), text);
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 		// Sends a plain-text ACTION_SEND intent from the current Unity activity, letting the user
 		// pick a share target.
-		androidJavaObject.Call("startActivity", intentObject);
+		currentActivity.Call("startActivity", intentObject);
 	}
 
 	public void ExitGame()
