@@ -31,12 +31,12 @@ public class TextManager : MonoBehaviour {
 	IEnumerator UpdateTextUI()
 	{
 		float t = 0;
-		float deltaTime = 0.5f;
+		float duration = 0.5f;
 
 		while(t <= 1f)
 		{
 			// The count-up runs for 0.5 s; at t = 0.4 with score 150 it shows 60.
-			t += Time.deltaTime / deltaTime;
+			t += Time.deltaTime / duration;
 
 			float currentScore = Mathf.Lerp(0,score, t);
 
